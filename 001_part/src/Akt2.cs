@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Loads the scene named by theLevel on a Space press; the name must match a scene in the build.
+/// </summary>
+[Serializable()]
+	public class Akt2 : MonoBehaviour
+	{
+		public string theLevel;
+
+		public virtual void Update()
+		{
+			if (Input.GetKeyDown(KeyCode.Space))
+			{
+				Application.LoadLevel(theLevel);
+			}
+		}
+
+		public Akt2()
+		{
+		}
+	}

@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class CursorLocker : MonoBehaviour
+	{
+		public virtual void Start()
+		{
+			// The cursor is locked as soon as the scene starts so mouse movement drives the view.
+			Screen.lockCursor = true;
+		}
+	}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class DestroyOnZeroLife : MonoBehaviour
+	{
+		public int life;
+
+		public virtual void OnTriggerEnter(Collider myTrigger)
+		{
+			life -= 1;
+			// Destroyed only when life hits exactly 0 from a positive start.
+			if (life == 0)
+			{
+				Destroy(gameObject);
+			}
+		}
+	}

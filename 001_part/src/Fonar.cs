@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class Fonar : MonoBehaviour
+	{
+		public Light fonar;
+
+		public virtual void Update()
+		{
+			// Toggles on key release, so holding F flips the light once.
+			if (Input.GetKeyUp(KeyCode.F))
+			{
+				fonar.enabled = !fonar.enabled;
+			}
+		}
+	}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class Konec : MonoBehaviour
+	{
+		public virtual void Update()
+		{
+			// Space quits the application; in the editor, Application.Quit does nothing.
+			if (Input.GetKeyDown(KeyCode.Space))
+			{
+				Application.Quit();
+			}
+		}
+	}

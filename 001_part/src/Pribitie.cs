@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class Pribitie : MonoBehaviour
+	{
+		public GameObject Trigger;
+		public string labelText;
+
+		public virtual void OnGUI()
+		{
+			GUI.Label(new Rect(10f, (float)(Screen.height - 670), (float)(Screen.width - 900), 800f), labelText);
+		}
+
+		public virtual void OnTriggerEnter(Collider myTrigger)
+		{
+			// Any collider entering sets the text and destroys Trigger, with no tag check.
+			labelText = "Теперь достань топливо.";
+			Destroy(Trigger);
+		}
+
+		public Pribitie()
+		{
+			labelText = string.Empty;
+		}
+	}

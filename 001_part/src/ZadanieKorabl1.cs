@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable()]
+	public class ZadanieKorabl1 : MonoBehaviour
+	{
+		public string labelText;
+
+		public virtual void OnGUI()
+		{
+			GUI.Label(new Rect(10f, (float)(Screen.height - 270), (float)(Screen.width - 900), 400f), labelText);
+		}
+
+		public virtual void OnTriggerEnter(Collider other)
+		{
+			// Only the "Player" tag sets the hint.
+			if (other.gameObject.tag == "Player")
+			{
+				labelText = "Задание: Найти компьютер управления, открыть красную дверь";
+			}
+		}
+
+		public ZadanieKorabl1()
+		{
+			labelText = string.Empty;
+		}
+	}
