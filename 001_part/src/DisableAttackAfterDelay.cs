@@ -7,7 +7,7 @@ using Boo.Lang.Runtime;
 	{
 		public virtual void Start()
 		{
-			// After 4 seconds, the Attack and "Enemy script" components on this object are
+			// After 4 seconds, the Attack and EnemyChaser components on this object are
 			// switched off; the method keeps the name nextScene.
 			Invoke("nextScene", 4);
 		}
@@ -15,6 +15,6 @@ using Boo.Lang.Runtime;
 		public virtual void nextScene()
 		{
 			RuntimeServices.SetProperty(GetComponent("Attack"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("Enemy script"), "enabled", false);
+			RuntimeServices.SetProperty(GetComponent("EnemyChaser"), "enabled", false);
 		}
 	}

@@ -20,10 +20,10 @@ using Boo.Lang.Runtime;
 					audio.Stop();
 				}
 				audio.PlayOneShot(myTrack);
-				// Disabled by component name, so the "Attack" and "Enemy script" components must
+				// Disabled by component name, so the "Attack" and "EnemyChaser" components must
 				// keep these names.
 				RuntimeServices.SetProperty(GetComponent("Attack"), "enabled", false);
-				RuntimeServices.SetProperty(GetComponent("Enemy script"), "enabled", false);
+				RuntimeServices.SetProperty(GetComponent("EnemyChaser"), "enabled", false);
 				// The tilt of 45 degrees about z marks the enemy as dead.
 				transform.rotation = Quaternion.Euler(0f, 0f, 45f);
 			}

@@ -12,14 +12,14 @@ using Boo.Lang.Runtime;
 
 		public virtual void Update()
 		{
-			// Each frame with atackState set re-enables both components and starts another
-			// AtackDelay coroutine, so they switch off atackTime seconds after each start.
+			// Setting atackState enables both components once and clears the flag; AtackDelay
+			// switches them off again atackTime seconds later.
 			if (atackState)
 			{
-				atackState = true;
+				atackState = false;
 				StartCoroutine(AtackDelay());
 				RuntimeServices.SetProperty(GetComponent("Attack"), "enabled", true);
-				RuntimeServices.SetProperty(GetComponent("Enemy script"), "enabled", true);
+				RuntimeServices.SetProperty(GetComponent("EnemyChaser"), "enabled", true);
 			}
 		}
 
@@ -30,7 +30,7 @@ using Boo.Lang.Runtime;
 		{
 			yield return new WaitForSeconds(atackTime);
 			RuntimeServices.SetProperty(GetComponent("Attack"), "enabled", false);
-			RuntimeServices.SetProperty(GetComponent("Enemy script"), "enabled", false);
+			RuntimeServices.SetProperty(GetComponent("EnemyChaser"), "enabled", false);
 		}
 
 		public Gravity()

@@ -22,7 +22,7 @@ using Boo.Lang.Runtime;
 				}
 				audio.PlayOneShot(myTrack);
 				RuntimeServices.SetProperty(GetComponent("Attack"), "enabled", false);
-				RuntimeServices.SetProperty(GetComponent("Enemy script"), "enabled", false);
+				RuntimeServices.SetProperty(GetComponent("EnemyChaser"), "enabled", false);
 				testObject.active = true;
 				transform.rotation = Quaternion.Euler(0f, 0f, 45f);
 			}
