@@ -346,8 +346,8 @@ namespace UnityEngine
 		static HashSet<object> held = new(), before = new(), down = new(), up = new();
 		static readonly Dictionary<string, float> axes = new();
 
-		public static void Hold(KeyCode key, bool held) => Set(key, held);
-		public static void HoldMouse(int button, bool held) => Set(button, held);
+		public static void Hold(KeyCode key, bool pressed) => Set(key, pressed);
+		public static void HoldMouse(int button, bool pressed) => Set(button, pressed);
 		public static void SetAxis(string axisName, float value) => axes[axisName] = value;
 
 		static void Set(object key, bool on)
@@ -399,10 +399,10 @@ namespace UnityEngine
 		public static bool lockCursor;
 	}
 
+	/// <summary>Where a label would be drawn; there is no renderer, so only the text is kept.</summary>
 	public struct Rect
 	{
-		public float x, y, width, height;
-		public Rect(float x, float y, float width, float height) => (this.x, this.y, this.width, this.height) = (x, y, width, height);
+		public Rect(float x, float y, float width, float height) { }
 	}
 
 	public static class GUI
