@@ -13,7 +13,7 @@ using Boo.Lang.Runtime;
 			// The label rectangle is placed relative to the screen size: on a 1920x1080 screen it
 			// starts at y 410 and is 1020 wide. On screens narrower than 900 pixels the width is
 			// zero or negative.
-			GUI.Label(new Rect(10f, (float)(Screen.height - 670), (float)(Screen.width - 900), 800f), labelText);
+			GUI.Label(new Rect(10f, Screen.height - 670, Screen.width - 900, 800f), labelText);
 		}
 
 		public virtual void OnTriggerEnter(Collider other)

@@ -9,7 +9,7 @@ using Boo.Lang.Runtime;
 
 		public virtual void OnGUI()
 		{
-			GUI.Label(new Rect(10f, (float)(Screen.height - 670), (float)(Screen.width - 900), 800f), labelText);
+			GUI.Label(new Rect(10f, Screen.height - 670, Screen.width - 900, 800f), labelText);
 		}
 
 		public virtual void OnTriggerEnter(Collider other)

@@ -19,7 +19,7 @@ using Boo.Lang.Runtime;
 
 		public virtual void OnGUI()
 		{
-			GUI.Label(new Rect(10f, (float)(Screen.height - 270), (float)(Screen.width - 900), 400f), labelText);
+			GUI.Label(new Rect(10f, Screen.height - 270, Screen.width - 900, 400f), labelText);
 		}
 
 		public virtual void OnTriggerEnter(Collider other)
