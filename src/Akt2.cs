@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Loads the scene named by theLevel on a Space press; the name must match a scene in the build.
