@@ -16,8 +16,4 @@ using UnityEngine;
 				Application.LoadLevel(theLevel);
 			}
 		}
-
-		public Akt2()
-		{
-		}
 	}
