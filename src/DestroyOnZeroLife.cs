@@ -6,7 +6,7 @@ using UnityEngine;
 	{
 		public int life;
 
-		public virtual void OnTriggerEnter(Collider myTrigger)
+		public virtual void OnTriggerEnter(Collider other)
 		{
 			life -= 1;
 			// Destroyed only when life hits exactly 0 from a positive start.

@@ -19,12 +19,12 @@ using UnityEngine;
 			{
 				// The chase direction is normalized before y is cleared, so a height difference
 				// slows the horizontal step below speed.
-				Vector3 pos = player.transform.position - transform.position;
-				pos.Normalize();
-				pos.y = 0;
-				float tempmove = speed * Time.deltaTime;
-				transform.position = transform.position + (pos * tempmove);
-				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(pos), rotationSpeed * Time.deltaTime);
+				Vector3 direction = player.transform.position - transform.position;
+				direction.Normalize();
+				direction.y = 0;
+				float step = speed * Time.deltaTime;
+				transform.position = transform.position + (direction * step);
+				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(direction), rotationSpeed * Time.deltaTime);
 				// Pitch and roll are cleared after the slerp so the enemy only turns about the
 				// vertical axis.
 				transform.eulerAngles = new Vector3(0f, transform.eulerAngles.y, 0f);

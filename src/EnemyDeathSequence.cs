@@ -8,7 +8,7 @@ using Boo.Lang.Runtime;
 		public int life;
 		public AudioClip myTrack;
 
-		public virtual void OnTriggerEnter(Collider myTrigger)
+		public virtual void OnTriggerEnter(Collider other)
 		{
 			// Every trigger entry costs one life; the death steps run only when life reaches
 			// exactly 0, so a life set to 0 or less in the inspector never triggers them.

@@ -9,7 +9,7 @@ using Boo.Lang.Runtime;
 		public AudioClip myTrack;
 		public GameObject testObject;
 
-		public virtual void OnTriggerEnter(Collider myTrigger)
+		public virtual void OnTriggerEnter(Collider other)
 		{
 			life -= 1;
 			// Like the enemy death steps, this also activates testObject; it runs only when life

@@ -12,7 +12,7 @@ using UnityEngine;
 			GUI.Label(new Rect(10f, Screen.height - 670, Screen.width - 900, 800f), labelText);
 		}
 
-		public virtual void OnTriggerEnter(Collider myTrigger)
+		public virtual void OnTriggerEnter(Collider other)
 		{
 			// Any collider entering sets the text and destroys Trigger, with no tag check.
 			labelText = "Теперь достань топливо.";
